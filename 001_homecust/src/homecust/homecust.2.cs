@@ -36,16 +36,17 @@ namespace homecust
             pgmsPath = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
             homePath = @"\Windows";
             winPath = @"\Windows";
-            currPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            bgPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\FILES\bg";
-            clkPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\FILES\clock";
-            icoPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\FILES\icons";
-            tmpPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\FILES\tmp";
-            wdbPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\FILES\wdb";
-            wthPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\FILES\weather";
-            xmlPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + @"\FILES\xml";
+            currPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            bgPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\FILES\bg";
+            clkPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\FILES\clock";
+            icoPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\FILES\icons";
+            tmpPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\FILES\tmp";
+            wdbPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\FILES\wdb";
+            wthPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\FILES\weather";
+            xmlPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\FILES\xml";
             mydocPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             startPath = Environment.GetFolderPath(Environment.SpecialFolder.StartMenu);
+            if (startPath == string.Empty) startPath = @"\Windows\Start Menu";
             homeDLL = string.Empty;
             
             rbThmXml = false;
@@ -543,7 +544,7 @@ namespace homecust
                 if (Old.TabSet == null)
                 {
                     RegistryKey skTabSet = Registry.LocalMachine.OpenSubKey(skHTCHome, true);
-                    skTabSet.SetValue("Tabsetting", "1,2,3,4,5,6");
+                    skTabSet.SetValue("TabSetting", "1,2,3,4,5,6");
                     skTabSet.Close();
                     Old.TabSet = Read(skHTCHome, "TabSetting");
                     New.TabSet = Old.TabSet;

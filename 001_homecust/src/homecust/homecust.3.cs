@@ -645,7 +645,7 @@ namespace homecust
         {
             if (fullFileName != null)
             {
-                string[] s0 = fullFileName.Split('\\');
+                string[] s0 = fullFileName.Split('\\', '/');
                 int t0 = s0.GetLength(0) - 1;
                 string fname = s0[t0];
                 if (stripExt == true && pathOnly == false)
@@ -683,7 +683,7 @@ namespace homecust
         /// </summary>
         public string AprTitle(string AprPath)
         {
-            string[] s0 = AprPath.Split('\\');
+            string[] s0 = AprPath.Split('\\', '/');
             int t0 = s0.GetLength(0) - 1;
             string fname = s0[t0];
             return fname;

@@ -301,13 +301,13 @@ namespace homecust
                         }
                         if (New.TabSet != Old.TabSet) {
                             rk = Registry.LocalMachine.OpenSubKey(skHTCHome, true);
-                            rk.SetValue("Tabsetting",New.TabSet);
+                            rk.SetValue("TabSetting",New.TabSet);
                             rk.Close();
                             reloadPlg = true;
                         }
                     } else if (numTabs == 0) {
                         rk = Registry.LocalMachine.OpenSubKey(skHTCHome,true);
-                        rk.SetValue("Tabsetting","1");
+                        rk.SetValue("TabSetting","1");
                         rk.Close();
                         reloadPlg = true;
                     }
@@ -363,7 +363,7 @@ namespace homecust
                         // escaping.
                         int entCol = lbAprThm.Items.Count;
                         for (int i=0; i<entCol; i++){
-                            xmlThmOut.Write("  <theme name=\""+(string)thmNames[i][0]+"\" bg=\""+(string)thmNames[i][1]+"\" clk=\""+(string)thmNames[i][2]+"\" ico=\""+(string)thmNames[i][3]+"\" wth=\""+(string)thmNames[i][2]+"\"/>\n");
+                            xmlThmOut.Write("  <theme name=\""+(string)thmNames[i][0]+"\" bg=\""+(string)thmNames[i][1]+"\" clk=\""+(string)thmNames[i][2]+"\" ico=\""+(string)thmNames[i][3]+"\" wth=\""+(string)thmNames[i][4]+"\"/>\n");
                         }
                         xmlThmOut.Write("</themelist>");
                         xmlThmOut.Close();

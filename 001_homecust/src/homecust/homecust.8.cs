@@ -16,7 +16,7 @@ namespace homecust
          * ------------------------
          */
 
-        public class Vars {
+        private partial class Vars {
             /// <summary>
             /// All eight arrays have nine entries, indexed 0 to 8, and each entry stays null until
             /// it is assigned. Keep the sizes equal if one index is meant to read across them.

@@ -21,7 +21,7 @@ public partial class homecust : Form
     /// the same shape. Reference fields start as null and Color fields as Color.Empty, so a field
     /// is unset until something assigns it, and the arrays have no length until created.
     /// </summary>
-    private class Vars
+    private partial class Vars
     {
         public string varThmName;
 
@@ -2303,7 +2303,17 @@ public partial class homecust : Form
 
     private bool wthDataCnn;
 
-    private string bmpIcoPath;
+    /// <summary>
+    /// Every launcher icon path passes through here on its way to new Bitmap, and libgdiplus
+    /// opens no path with a backslash in it, so the path is kept in its full form.
+    /// </summary>
+    private string bmpIcoPath
+    {
+        get { return bmpIcoFullPath; }
+        set { bmpIcoFullPath = System.IO.Path.GetFullPath(value); }
+    }
+
+    private string bmpIcoFullPath;
 
     private string fullOSVer;
 

@@ -1,0 +1,102 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using Microsoft.Win32;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace homecust.Tests
+{
+    /// <summary>
+    /// The stand-in device as a fresh install leaves it: \Windows with its Start Menu and
+    /// wceload.exe, an empty \My Documents, the registry seeded from the two stand-in CABs, and
+    /// the program's FILES as shipped.
+    /// </summary>
+    public static class Device
+    {
+        public static readonly string Repo = FindRepo();
+        public static readonly string Stubs = Path.Combine(Repo, "stubs", "device");
+        public static readonly string Bin = Path.GetDirectoryName(typeof(Device).Assembly.Location);
+        public static readonly string Files = Path.Combine(Bin, "FILES");
+        public const string Windows = "/Windows";
+        public const string MyDocuments = "/My Documents";
+        public static readonly string CoredllLog = Path.Combine(Bin, "coredll.log");
+
+        private static string FindRepo()
+        {
+            string dir = Path.GetDirectoryName(typeof(Device).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "homecust.sln")))
+                dir = Path.GetDirectoryName(dir);
+            return dir;
+        }
+
+        public static void Fresh(bool withPlugin = true)
+        {
+            Environment.SetEnvironmentVariable("COREDLL_LOG", CoredllLog);
+            File.Delete(CoredllLog);
+            foreach (string entry in Directory.GetFileSystemEntries(Windows))
+            {
+                if (Path.GetFileName(entry) != "Registry")
+                    Delete(entry);
+            }
+            foreach (string entry in Directory.GetFileSystemEntries(MyDocuments))
+                Delete(entry);
+            Copy(Path.Combine(Stubs, "Start Menu"), Path.Combine(Windows, "Start Menu"));
+            File.Copy(Path.Combine(Bin, "wceload.exe"), Path.Combine(Windows, "wceload.exe"));
+            Delete(Files);
+            Copy(Path.Combine(Repo, "001_homecust", "FILES"), Files);
+            ResetRegistry();
+            wceload.Wceload.Install(Path.Combine(Stubs, "homecust.cab"));
+            if (withPlugin)
+                wceload.Wceload.Install(Path.Combine(Stubs, "HomePlugin.cab"));
+        }
+
+        /// <summary>
+        /// Mono keeps every key it has opened in memory and writes it back later, so an empty
+        /// registry needs both the folder gone and those keys forgotten, as a new process would.
+        /// </summary>
+        private static void ResetRegistry()
+        {
+            Type handler = typeof(Registry).Assembly.GetType("Microsoft.Win32.KeyHandler");
+            foreach (string name in new[] { "dir_to_handler", "key_to_handler" })
+                ((Hashtable)handler.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+            Delete(Path.Combine(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"), "LocalMachine"));
+        }
+
+        public static object Value(string key, string name)
+        {
+            using (RegistryKey k = Registry.LocalMachine.OpenSubKey(key))
+                return k == null ? null : k.GetValue(name);
+        }
+
+        /// <summary>A second set of the given type, a copy of Original under another name.</summary>
+        public static void AddSet(string type, string name)
+        {
+            Copy(Path.Combine(Files, type, "Original"), Path.Combine(Files, type, name));
+        }
+
+        public static string Log()
+        {
+            return File.Exists(CoredllLog) ? File.ReadAllText(CoredllLog) : "";
+        }
+
+        private static void Delete(string path)
+        {
+            if (Directory.Exists(path))
+                Directory.Delete(path, true);
+            else if (File.Exists(path))
+                File.Delete(path);
+        }
+
+        private static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            foreach (string dir in Directory.GetDirectories(from))
+                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
+        }
+    }
+}
