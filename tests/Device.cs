@@ -36,6 +36,8 @@ namespace homecust.Tests
         {
             Environment.SetEnvironmentVariable("COREDLL_LOG", CoredllLog);
             File.Delete(CoredllLog);
+            Directory.CreateDirectory(Windows);
+            Directory.CreateDirectory(MyDocuments);
             foreach (string entry in Directory.GetFileSystemEntries(Windows))
             {
                 if (Path.GetFileName(entry) != "Registry")
