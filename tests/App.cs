@@ -73,9 +73,15 @@ namespace homecust.Tests
             return (T)Form.Controls.Find(name, true).Single();
         }
 
+        /// <summary>Clicks a button, first bringing up its tab as a user would.</summary>
         public void Click(string button)
         {
-            Get<Button>(button).PerformClick();
+            Button b = Get<Button>(button);
+            Control page = b;
+            while (!(page is TabPage))
+                page = page.Parent;
+            Get<TabControl>("tabApr").SelectedTab = (TabPage)page;
+            b.PerformClick();
         }
 
         public void Menu(string item)
@@ -106,6 +112,9 @@ namespace homecust.Tests
             timer.Dispose();
             if (!Form.IsDisposed)
                 Form.Dispose();
+            // Save and Cancel All end with Application.Exit, whose quit message would otherwise
+            // end the next modal loop on this thread at once.
+            Application.DoEvents();
         }
     }
 }
