@@ -84,6 +84,32 @@ namespace homecust.Tests
             b.PerformClick();
         }
 
+        /// <summary>Clicks a picture box, which has no PerformClick.</summary>
+        public void ClickPicture(string name)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<PictureBox>(name), new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// An answer for a picker dialog: picks the entry that ends with item and presses OK, or
+        /// presses Cancel when item is null.
+        /// </summary>
+        public static Action<Form> Pick(string item)
+        {
+            return dialog =>
+            {
+                ListBox list = dialog.Controls.OfType<ListBox>().Single();
+                Button[] buttons = dialog.Controls.OfType<Button>().ToArray();
+                if (item == null)
+                {
+                    buttons.Single(b => b.Text == "Cancel").PerformClick();
+                    return;
+                }
+                list.SelectedItem = list.Items.Cast<string>().Single(i => i.EndsWith(item));
+                buttons.Single(b => b.Text == "OK").PerformClick();
+            };
+        }
+
         public void Menu(string item)
         {
             ((MenuItem)Field(item)).PerformClick();
