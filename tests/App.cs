@@ -32,6 +32,7 @@ namespace homecust.Tests
         /// </summary>
         public static App Start(params object[] answers)
         {
+            Device.ForgetRegistry();
             App app = new App(answers);
             app.Form = new global::homecust.homecust();
             app.Form.Show();

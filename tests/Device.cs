@@ -55,20 +55,27 @@ namespace homecust.Tests
                 wceload.Wceload.Install(Path.Combine(Stubs, "HomePlugin.cab"));
         }
 
-        /// <summary>
-        /// Mono keeps every key it has opened in memory and writes it back later, so an empty
-        /// registry needs both the folder gone and those keys forgotten, as a new process would.
-        /// </summary>
         private static void ResetRegistry()
+        {
+            ForgetRegistry();
+            Delete(Path.Combine(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"), "LocalMachine"));
+        }
+
+        /// <summary>
+        /// Mono keeps every key that a process has opened in memory, and the program writes each
+        /// change to disk as it closes its key. Forgetting the keys makes this process read the
+        /// registry from disk, as the next start of the program, another process, does.
+        /// </summary>
+        public static void ForgetRegistry()
         {
             Type handler = typeof(Registry).Assembly.GetType("Microsoft.Win32.KeyHandler");
             foreach (string name in new[] { "dir_to_handler", "key_to_handler" })
                 ((Hashtable)handler.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
-            Delete(Path.Combine(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"), "LocalMachine"));
         }
 
         public static object Value(string key, string name)
         {
+            ForgetRegistry();
             using (RegistryKey k = Registry.LocalMachine.OpenSubKey(key))
                 return k == null ? null : k.GetValue(name);
         }
