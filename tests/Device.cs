@@ -57,20 +57,27 @@ namespace homecust.Tests
 
         private static void ResetRegistry()
         {
-            ForgetRegistry();
+            ForgetRegistry(false);
             Delete(Path.Combine(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"), "LocalMachine"));
         }
 
         /// <summary>
-        /// Mono keeps every key that a process has opened in memory, and the program writes each
-        /// change to disk as it closes its key. Forgetting the keys makes this process read the
-        /// registry from disk, as the next start of the program, another process, does.
+        /// Mono keeps every key that a process has opened in memory and writes its changes to
+        /// disk when the key is closed or the process ends. Writing them and forgetting the keys
+        /// makes this process read the registry from disk, as the next start of the program,
+        /// another process, does.
         /// </summary>
-        public static void ForgetRegistry()
+        public static void ForgetRegistry(bool write = true)
         {
             Type handler = typeof(Registry).Assembly.GetType("Microsoft.Win32.KeyHandler");
-            foreach (string name in new[] { "dir_to_handler", "key_to_handler" })
-                ((Hashtable)handler.GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
+            Hashtable handlers = (Hashtable)handler.GetField("dir_to_handler", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            if (write)
+            {
+                foreach (object open in new ArrayList(handlers.Values))
+                    handler.GetMethod("Flush").Invoke(open, null);
+            }
+            handlers.Clear();
+            ((Hashtable)handler.GetField("key_to_handler", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
         }
 
         public static object Value(string key, string name)
