@@ -4,7 +4,7 @@
 //   [HKEY_LOCAL_MACHINE\SOFTWARE\Some\Key]
 //   "Name"="text"
 //   "Name"=dword:00000001
-// Arguments as the device takes them: options starting with '/' (such as /nodelete), then the CAB.
+// Arguments as the device takes them: options (such as /nodelete), then the CAB.
 using System;
 using System.Globalization;
 using System.IO;
@@ -16,18 +16,12 @@ namespace wceload
     {
         public static int Main(string[] args)
         {
-            string cab = null;
-            foreach (string arg in args)
-            {
-                if (!arg.StartsWith("/"))
-                    cab = arg;
-            }
-            if (cab == null)
+            if (args.Length == 0)
             {
                 Console.Error.WriteLine("usage: wceload [/nodelete] file.cab");
                 return 2;
             }
-            Install(cab);
+            Install(args[args.Length - 1]);
             return 0;
         }
 

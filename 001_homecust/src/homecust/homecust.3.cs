@@ -627,7 +627,7 @@ namespace homecust
             // absent key has the side effect of creating it. This needs write access to HKLM.
             if (sk == null)
             {
-                Registry.LocalMachine.CreateSubKey(subKey);
+                Registry.LocalMachine.CreateSubKey(subKey).Close();
                 sk = rk.OpenSubKey(subKey);
             }
 
@@ -637,6 +637,10 @@ namespace homecust
             }
             catch
             {
+                // A value found missing is read afresh next time: the closed keys let a later read
+                // see what another program, such as the CAB installer, writes meanwhile, where
+                // Mono would otherwise keep serving the key as it first read it.
+                sk.Close();
                 return null;
             }
         }
