@@ -66,6 +66,8 @@ namespace homecust
                 return;
             // Each element with the two attributes type and name is a set on the server; type is
             // the FILES folder of the set. Only the sets not installed are offered.
+            ArrayList[] installed = new ArrayList[] { listOfBg, listOfClk, listOfIco, listOfWth };
+            ArrayList[] offered = DlLists();
             XmlTextReader readerS = new XmlTextReader(tmpPath + "\\sets.xml");
             readerS.XmlResolver = null;
             while (readerS.Read())
@@ -74,9 +76,9 @@ namespace homecust
                 {
                     string setName = readerS.GetAttribute("name");
                     int t = Array.IndexOf(dlTypes, readerS.GetAttribute("type"));
-                    if (t >= 0 && !AprLists()[t].Contains(setName) && !DlLists()[t].Contains(setName))
+                    if (t >= 0 && !installed[t].Contains(setName) && !offered[t].Contains(setName))
                     {
-                        DlLists()[t].Add(setName);
+                        offered[t].Add(setName);
                     }
                 }
             }
@@ -96,11 +98,6 @@ namespace homecust
         /// FILES folders of the four set types, in the order of the cbAprType items.
         /// </summary>
         private string[] dlTypes = new string[] { "bg", "clock", "icons", "weather" };
-
-        private ArrayList[] AprLists()
-        {
-            return new ArrayList[] { listOfBg, listOfClk, listOfIco, listOfWth };
-        }
 
         private ArrayList[] DlLists()
         {
