@@ -113,6 +113,22 @@ namespace homecust.Tests
         }
 
         [Fact]
+        public void A_declined_restore_ends_the_loading_state_and_a_restored_default_database_lists_its_cities()
+        {
+            Device.Fresh();
+            using (App app = App.Start("OK", "OK", "No", "Yes", "OK"))
+            {
+                app.Click("btnBkAll");
+                app.Click("btnRstAll");
+                app.Get<ComboBox>("cbApp3").SelectedItem = "Pictures";
+                Assert.Equal("HH_LAUNCHER_32x32_photos.png", ((string[])app.Setting("AppIconPath"))[3]);
+                app.Click("btnRstAll");
+                Assert.Equal(new[] { "First Time Message", "", "Restore Backup?", "Restore Backup?", "Warning" }, app.Shown);
+                Assert.Equal(new[] { "London", "New York, NY", "Paris", "Sydney", "Taipei" }, App.Items(app.Get<ComboBox>("cbWthCity")));
+            }
+        }
+
+        [Fact]
         public void Backup_keeps_an_old_backup_unless_told_and_restore_copes_with_missing_files()
         {
             Device.Fresh();

@@ -50,6 +50,7 @@ namespace homecust.Tests
                 cities.SelectedItem = "Berlin";
                 app.Click("btnDelCity");
                 Assert.Equal(new[] { "Oslo" }, App.Items(cities));
+                app.Get<ComboBox>("cbWthDB").SelectedItem = "Default";
                 app.Menu("menuItem1");
             }
             string custom = File.ReadAllText(Path.Combine(Device.Files, "wdb", "Custom.xml"));

@@ -136,7 +136,7 @@ namespace Common
 			{
 				// A missing subkey under LocalMachine is created, so a later call finds it. The
 				// value inside it is still absent, so the call returns null.
-				Registry.LocalMachine.CreateSubKey(subKey);
+				Registry.LocalMachine.CreateSubKey(subKey).Close();
 				sk1 = rk.OpenSubKey(subKey);
 			}
 
@@ -147,6 +147,10 @@ namespace Common
 			catch (Exception)
 			{
 				return null;
+			}
+			finally
+			{
+				sk1.Close();
 			}
 		}
 		

@@ -325,7 +325,7 @@ namespace homecust
             if (WMmaj < 5)
             {
                 MessageBox.Show("You are not running a compatible Window Mobile version, press OK to exit");
-                Application.Exit();
+                Process.GetCurrentProcess().Kill();
             }
             if (WMmaj == 5 && WMmin >= 2)
             {
@@ -397,7 +397,7 @@ namespace homecust
                                 Process.GetCurrentProcess().Kill();
                             }
                         }
-                        catch (WebException) 
+                        catch (Exception) 
                         { 
                             if (httpResponse != null) 
                             {

@@ -67,8 +67,8 @@ namespace homecust
                 }
                 else if (int.Parse(New.AppType[0]) >= 2)
                 {
-                    // This inner catch swallows a missing file or bad index without clearing the
-                    // picture, so the previous icon stays visible.
+                    // This inner catch takes a missing file or bad index and clears the picture,
+                    // so no earlier icon stays visible.
                     try
                     {
                         string nmPath = New.AppIconPath[0];
@@ -98,6 +98,7 @@ namespace homecust
                     }
                     catch
                     {
+                        pbAppIco0.Image = null;
                     }
                 }
             }
@@ -160,6 +161,7 @@ namespace homecust
                     }
                     catch
                     {
+                        pbAppIco1.Image = null;
                     }
                 }
             }
@@ -220,6 +222,7 @@ namespace homecust
                     }
                     catch
                     {
+                        pbAppIco2.Image = null;
                     }
                 }
             }
@@ -280,6 +283,7 @@ namespace homecust
                     }
                     catch
                     {
+                        pbAppIco3.Image = null;
                     }
                 }
             }
@@ -340,6 +344,7 @@ namespace homecust
                     }
                     catch
                     {
+                        pbAppIco4.Image = null;
                     }
                 }
             }
@@ -400,6 +405,7 @@ namespace homecust
                     }
                     catch
                     {
+                        pbAppIco5.Image = null;
                     }
                 }
             }
@@ -460,6 +466,7 @@ namespace homecust
                     }
                     catch
                     {
+                        pbAppIco6.Image = null;
                     }
                 }
             }
@@ -520,6 +527,7 @@ namespace homecust
                     }
                     catch
                     {
+                        pbAppIco7.Image = null;
                     }
                 }
             }
@@ -580,6 +588,7 @@ namespace homecust
                     }
                     catch
                     {
+                        pbAppIco8.Image = null;
                     }
                 }
             }
@@ -637,11 +646,14 @@ namespace homecust
             }
             catch
             {
-                // A value found missing is read afresh next time: the closed keys let a later read
-                // see what another program, such as the CAB installer, writes meanwhile, where
-                // Mono would otherwise keep serving the key as it first read it.
-                sk.Close();
                 return null;
+            }
+            finally
+            {
+                // Closing the key also lets a later read see what another program, such as the CAB
+                // installer, writes meanwhile, where Mono would otherwise keep serving the key as
+                // it first read it.
+                sk.Close();
             }
         }
         // FN
@@ -654,17 +666,16 @@ namespace homecust
                 string fname = s0[t0];
                 if (stripExt == true && pathOnly == false)
                 {
-                    // Only the text before the first dot is kept. For example, "\Windows\a.b.exe"
-                    // gives "a", and a name with no dot comes back unchanged.
-                    string[] s01 = fname.Split('.');
-                    return s01[0];
+                    // Only the text before the last dot is kept. For example, "\Windows\a.b.exe"
+                    // gives "a.b", and a name with no dot comes back unchanged.
+                    return System.IO.Path.GetFileNameWithoutExtension(fname);
                 }
                 else if (pathOnly == true)
                 {
-                    // The directory part is rebuilt with a leading backslash added to each piece.
-                    // For "\Windows\foo.exe" the pieces are "", "Windows" and "foo.exe", so the
-                    // result is "\\Windows\" with a doubled leading separator.
-                    string sPath = "\\";
+                    // The directory part is rebuilt with a backslash after each piece. For
+                    // "\Windows\foo.exe" the pieces are "", "Windows" and "foo.exe", so the result
+                    // is "\Windows\".
+                    string sPath = "";
                     for (int i = 0; i < t0; i++)
                     {
                         sPath = sPath + s0[i] + "\\";
@@ -720,6 +731,7 @@ namespace homecust
                         break;
                 }
             }
+            readerL.Close();
             // Each row of langNames is {name, code}, filled from the two parallel lists by the
             // same index. Entries already in xmlLname from an earlier call would be read by index
             // as well.

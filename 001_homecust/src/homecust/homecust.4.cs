@@ -157,8 +157,8 @@ namespace homecust
                         rk.SetValue("BackupPath",New.BkupPath);
                     }
 
-                    // rk (skHHC) is closed inside this block only. When WeatherDB is unchanged,
-                    // the handle is replaced at the skHTCWth open below without being closed.
+                    // rk (skHHC) is closed inside this block, or in the else below when WeatherDB
+                    // is unchanged.
                     if (New.WthDBSel != Old.WthDBSel) {
                         rk.SetValue("WeatherDB",New.WthDBSel);
                         rk.Close();
@@ -178,16 +178,18 @@ namespace homecust
                             // winPath and is overwritten in place.
                             File.Copy((wdbPath + "\\Custom.xml"), (winPath + "\\HH_" + New.LangCode + "_WeatherCities.xml"), true);
                         } else {
-                            // Both the key removal and the copy are in one silent try. If the key
-                            // is missing and the delete throws, Default.xml is not copied.
+                            // Both the key removal and the copy are in one silent try. A missing
+                            // key is not an error, so Default.xml is still copied.
                             try {
-                                Registry.LocalMachine.DeleteSubKeyTree(skMSHosts);
+                                Registry.LocalMachine.DeleteSubKeyTree(skMSHosts, false);
                                 File.Copy((wdbPath + "\\Default.xml"), (winPath + "\\HH_" + New.LangCode + "_WeatherCities.xml"), true);
                             } catch {
                             }               
                         }
                         rk.Close();
                         reloadPlg = true;
+                    } else {
+                        rk.Close();
                     }
                     if (New.LangCode != Old.LangCode) {
                         reloadPlg = true;
@@ -380,9 +382,9 @@ namespace homecust
                         StreamWriter xmlCstOut = new StreamWriter(xmlCst);
                         xmlCstOut.Write("<?xml version=\"1.0\" encoding=\"utf-8\"?>\n");
                         xmlCstOut.Write("<locations>\n");
-                        // The row count comes from cbWthCity, so this assumes the combo box
-                        // currently shows the Custom list, with one cstNames row per item.
-                        int entCol = cbWthCity.Items.Count;
+                        // The row count comes from the custom city list, whichever database the
+                        // combo box currently shows.
+                        int entCol = cstCity.Count;
                         for (int i = 0; i<entCol; i++) {
                             xmlCstOut.Write("  <city name=\""+(string)cstNames[i][0]+"\" loca=\""+(string)cstNames[i][1]+"\" land=\""+(string)cstNames[i][2]+"\"/>\n");
                         }

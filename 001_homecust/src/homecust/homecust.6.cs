@@ -138,8 +138,8 @@ namespace homecust
           {
                 try
                 {
-                    // Stays true for the whole restore. Only the success path near the end sets it
-                    // back to false.
+                    // Stays true for the whole restore and is set back to false when the handler
+                    // ends, whichever way it ends.
                     firstLoad = true;
     				
                     if (Directory.Exists(New.BkupPath) == true)
@@ -628,10 +628,10 @@ namespace homecust
                                             // Selecting the combo item may raise its change
                                             // handler. firstLoad is true at this point.
                                             cbWthDB.SelectedItem = New.WthDBSel;
-                                            // The list is rebuilt only when the restored database
-                                            // differs from Old.WthDBSel. Otherwise the list filled
-                                            // from the custom file above is kept.
-                                            if (New.WthDBSel != Old.WthDBSel)
+                                            // The list is rebuilt when the restored database
+                                            // differs from Old.WthDBSel or is Default. Otherwise the
+                                            // list filled from the custom file above is kept.
+                                            if (New.WthDBSel != Old.WthDBSel || cbWthDB.Text == "Default")
                                             {
                                             cbWthCity.Items.Clear();
                                             	// This branches on the combo box text, not on the
@@ -983,7 +983,7 @@ namespace homecust
     							catch{}
     							
     							// Reached only when the whole settings file and the tab restore
-    							// completed. Every exception path leaves firstLoad true.
+    							// completed.
     							firstLoad = false;
     							// The restore only changes the values held in New and the controls
     							// on the form. Nothing is written to the device until the user
@@ -1022,7 +1022,7 @@ namespace homecust
                     // existence check or in the confirmation prompt.
                     MessageBox.Show("Restore failed.  Please report this error.");
                 }
-                
+                firstLoad = false;
           }
     }
 }
