@@ -9,7 +9,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
-APP=$ROOT/001_homecust/bin/Debug/net48
+APP=$ROOT/homecust/bin/Debug/net48
 TESTS=$ROOT/tests/bin/Debug/net48
 LIBS=$ROOT/stubs/coredll/lib
 DLPORT=${DLPORT:-8731}

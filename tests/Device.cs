@@ -48,7 +48,7 @@ namespace homecust.Tests
             Copy(Path.Combine(Stubs, "Start Menu"), Path.Combine(Windows, "Start Menu"));
             File.Copy(Path.Combine(Bin, "wceload.exe"), Path.Combine(Windows, "wceload.exe"));
             Delete(Files);
-            Copy(Path.Combine(Repo, "001_homecust", "FILES"), Files);
+            Copy(Path.Combine(Repo, "homecust", "FILES"), Files);
             ResetRegistry();
             wceload.Wceload.Install(Path.Combine(Stubs, "homecust.cab"));
             if (withPlugin)
