@@ -186,7 +186,7 @@ namespace homecust
                                                 cstLoca.Add(cty.GetAttribute("loca"));
                                                 cstLand.Add(cty.GetAttribute("land"));
                                                 // Adds one to the city count.
-                                                iCit = ++iCit;
+                                                iCit++;
                                             }
                                             break;
                                         case XmlNodeType.Text:
@@ -215,7 +215,7 @@ namespace homecust
     				                cstNames[runCityAdd][0] = cstCity[runCityAdd].ToString();
     				                cstNames[runCityAdd][1] = cstLoca[runCityAdd].ToString();
     				                cstNames[runCityAdd][2] = cstLand[runCityAdd].ToString();
-    								runCityAdd = ++runCityAdd;
+    								runCityAdd++;
     							}
     							cty.Close();
     				            // The combo box lists cities in file order, so a combo index and a
@@ -225,7 +225,7 @@ namespace homecust
     				            foreach(string wcN in cstCity)
     				            {
     					            cbWthCity.Items.Add(cstNames[runCityAdd][0]);
-    					            runCityAdd = ++runCityAdd;
+    					            runCityAdd++;
     				            }
     					
     				        // Restore settings
@@ -658,7 +658,7 @@ namespace homecust
                                                 foreach (string xNames in xmlCity)
                                                 {
                                                     cbWthCity.Items.Add(wthNames[xCompile][0]);
-                                                    xCompile = ++xCompile;
+                                                    xCompile++;
                                                 }
                                             	}
                                             	else
@@ -676,7 +676,7 @@ namespace homecust
                                                   foreach (string xNames in cstCity)
                                                   {
                                                       cbWthCity.Items.Add(cstNames[xCompile][0]);
-                                                      xCompile = ++xCompile;
+                                                      xCompile++;
                                                   }
                                             	}
                                             }
@@ -802,8 +802,7 @@ namespace homecust
                                 }
                                 else
                                 {
-                                string xAppNames0 = FileName(New.AppPath[0], true, false);
-                                cbApp0.Text = xAppNames0;
+                                cbApp0.Text = FileName(New.AppPath[0], true, false);
                                 }
                                 }
                                 catch{}
@@ -816,8 +815,7 @@ namespace homecust
                                 }
                                 else
                                 {
-                                string xAppNames1 = FileName(New.AppPath[1], true, false);
-                                cbApp1.Text = xAppNames1;
+                                cbApp1.Text = FileName(New.AppPath[1], true, false);
                                 }
     							}
     							catch{}
@@ -830,8 +828,7 @@ namespace homecust
                                 }
                                 else
                                 {
-                                string xAppNames2 = FileName(New.AppPath[2], true, false);
-                                cbApp2.Text = xAppNames2;
+                                cbApp2.Text = FileName(New.AppPath[2], true, false);
                                 }
     							}
     							catch{}
@@ -844,8 +841,7 @@ namespace homecust
                                 }
                                 else
                                 {
-                                string xAppNames3 = FileName(New.AppPath[3], true, false);
-                                cbApp3.Text = xAppNames3;
+                                cbApp3.Text = FileName(New.AppPath[3], true, false);
                                 }
     							}
     							catch{}
@@ -858,8 +854,7 @@ namespace homecust
                                 }
                                 else
                                 {
-                                string xAppNames4 = FileName(New.AppPath[4], true, false);
-                                cbApp4.Text = xAppNames4;
+                                cbApp4.Text = FileName(New.AppPath[4], true, false);
                                 }
     							}
     							catch{}
@@ -872,8 +867,7 @@ namespace homecust
                                 }
                                 else
                                 {
-                                string xAppNames5 = FileName(New.AppPath[5], true, false);
-                                cbApp5.Text = xAppNames5;
+                                cbApp5.Text = FileName(New.AppPath[5], true, false);
                                 }
     							}
     							catch{}
@@ -886,8 +880,7 @@ namespace homecust
                                 }
                                 else
                                 {
-                                string xAppNames6 = FileName(New.AppPath[6], true, false);
-                                cbApp6.Text = xAppNames6;
+                                cbApp6.Text = FileName(New.AppPath[6], true, false);
                                 }
     							}
     							catch{}
@@ -900,8 +893,7 @@ namespace homecust
                                 }
                                 else
                                 {
-                                string xAppNames7 = FileName(New.AppPath[7], true, false);
-                                cbApp7.Text = xAppNames7;
+                                cbApp7.Text = FileName(New.AppPath[7], true, false);
                                 }
     							}
     							catch{}
@@ -914,8 +906,7 @@ namespace homecust
                                 }
                                 else
                                 {
-                                string xAppNames8 = FileName(New.AppPath[8], true, false);
-                                cbApp8.Text = xAppNames8;
+                                cbApp8.Text = FileName(New.AppPath[8], true, false);
                                 }
     							}
     							catch{}
@@ -926,27 +917,23 @@ namespace homecust
     							// in its original order.
     							try
     							{
-    								string xnewn = New.TabSet;
-    								char[] xtSplit = { ',' };
-    								string[] newTabN = xnewn.Split(xtSplit);
+    								string[] newTabN = New.TabSet.Split(',');
     								// Both lists are rebuilt from scratch, so tabs from the state
     								// before the restore are not carried over.
     								tabsA.Clear();
     								tabsB.Clear();
     								foreach(string wTabs in tabsHTC)
     								{
-    									string wT = wTabs;
-    									tabsA.Add(wT);
+    									tabsA.Add(wTabs);
     								}
     								foreach(string nTabs in newTabN)
     								{
-    									string wF = nTabs;
     									// A value that is not a number, or one outside 1 to the
     									// tabsHTC count, throws. The rest of the tab restore is
     									// then skipped, and the list boxes keep whatever they held
     									// before this point.
-    									tabsB.Add(tabsHTC[Int32.Parse(wF)-1]);
-    									tabsA.Remove(tabsHTC[Int32.Parse(wF)-1]);
+    									tabsB.Add(tabsHTC[Int32.Parse(nTabs)-1]);
+    									tabsA.Remove(tabsHTC[Int32.Parse(nTabs)-1]);
     								}
     								int cntA = tabsA.Count;
     								int cntB = tabsB.Count;

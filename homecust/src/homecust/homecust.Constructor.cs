@@ -299,7 +299,6 @@ namespace homecust
                     string[] zPathA = Directory.GetFiles(tmpPath + @"\install");
                     foreach (string zPath in zPathA)
                     {
-                        string zPth = FileName(zPath, true, false);
                         fZip.ExtractZip(zPath, currPath, FastZip.Overwrite.Always, fileOverwrite, "", "", false);
                     }
                     Directory.Delete(tmpPath + @"\install", true);
@@ -415,10 +414,6 @@ namespace homecust
                     Process.GetCurrentProcess().Kill();
                 }
             }
-            else
-            {
-                string homeFile = FileName(homeDLL, false, true);
-            }
 
             // get home plugin version
             string HPverDots = Read(skHTCVer, "HTCHome");
@@ -426,8 +421,7 @@ namespace homecust
             {
                 string[] zHPver = HPverDots.Split('_');
                 fullHPVer = zHPver[0] + "." + zHPver[1] + " Build " + zHPver[2];
-                string zHPmaj = zHPver[0];
-                HPver = int.Parse(zHPmaj);
+                HPver = int.Parse(zHPver[0]);
                 if (HPver >= 2)
                 {
                     skHTCQd = @"SOFTWARE\HTC\Contacts";
@@ -608,18 +602,15 @@ namespace homecust
             // populate tab lists
             try
             {
-                string TabSet = New.TabSet;
-                string[] tabsPost = TabSet.Split(',');
+                string[] tabsPost = New.TabSet.Split(',');
                 foreach (string strTabs in tabsHTC)
                 {
-                    string tab = strTabs;
-                    tabsA.Add(tab);
+                    tabsA.Add(strTabs);
                 }
                 foreach (string tabPost in tabsPost)
                 {
-                    string tab = tabPost;
-                    tabsB.Add(tabsHTC[int.Parse(tab) - 1]);
-                    tabsA.Remove(tabsHTC[int.Parse(tab) - 1]);
+                    tabsB.Add(tabsHTC[int.Parse(tabPost) - 1]);
+                    tabsA.Remove(tabsHTC[int.Parse(tabPost) - 1]);
                 }
                 int tabsACount = tabsA.Count;
                 int tabsBCount = tabsB.Count;
@@ -754,8 +745,7 @@ namespace homecust
                 }
                 else
                 {
-                    string chk0 = FileName(New.AppPath[0], true, false);
-                    cbApp0.Text = chk0;
+                    cbApp0.Text = FileName(New.AppPath[0], true, false);
                 }
             }
             catch { }
@@ -767,8 +757,7 @@ namespace homecust
                 }
                 else
                 {
-                    string chk1 = FileName(New.AppPath[1], true, false);
-                    cbApp1.Text = chk1;
+                    cbApp1.Text = FileName(New.AppPath[1], true, false);
                 }
             }
             catch { }
@@ -780,8 +769,7 @@ namespace homecust
                 }
                 else
                 {
-                    string chk2 = FileName(New.AppPath[2], true, false);
-                    cbApp2.Text = chk2;
+                    cbApp2.Text = FileName(New.AppPath[2], true, false);
                 }
             }
             catch { }
@@ -793,8 +781,7 @@ namespace homecust
                 }
                 else
                 {
-                    string chk3 = FileName(New.AppPath[3], true, false);
-                    cbApp3.Text = chk3;
+                    cbApp3.Text = FileName(New.AppPath[3], true, false);
                 }
             }
             catch { }
@@ -806,8 +793,7 @@ namespace homecust
                 }
                 else
                 {
-                    string chk4 = FileName(New.AppPath[4], true, false);
-                    cbApp4.Text = chk4;
+                    cbApp4.Text = FileName(New.AppPath[4], true, false);
                 }
             }
             catch { }
@@ -819,8 +805,7 @@ namespace homecust
                 }
                 else
                 {
-                    string chk5 = FileName(New.AppPath[5], true, false);
-                    cbApp5.Text = chk5;
+                    cbApp5.Text = FileName(New.AppPath[5], true, false);
                 }
             }
             catch { }
@@ -832,8 +817,7 @@ namespace homecust
                 }
                 else
                 {
-                    string chk6 = FileName(New.AppPath[6], true, false);
-                    cbApp6.Text = chk6;
+                    cbApp6.Text = FileName(New.AppPath[6], true, false);
                 }
             }
             catch { }
@@ -845,8 +829,7 @@ namespace homecust
                 }
                 else
                 {
-                    string chk7 = FileName(New.AppPath[7], true, false);
-                    cbApp7.Text = chk7;
+                    cbApp7.Text = FileName(New.AppPath[7], true, false);
                 }
             }
             catch { }
@@ -858,8 +841,7 @@ namespace homecust
                 }
                 else
                 {
-                    string chk8 = FileName(New.AppPath[8], true, false);
-                    cbApp8.Text = chk8;
+                    cbApp8.Text = FileName(New.AppPath[8], true, false);
                 }
             }
             catch { }

@@ -43,20 +43,17 @@ namespace homecust
                     if (New.AppIconPath[0] != string.Empty)
                     {
                         bmpIcoPath = New.AppIconPath[0];
-                        Bitmap bmPNGico0 = new Bitmap(bmpIcoPath);
-                        pbAppIco0.Image = bmPNGico0;
+                        pbAppIco0.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[0], true, false) == "CommManager")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_comm.png";
-                        Bitmap bmPNGico0 = new Bitmap(bmpIcoPath);
-                        pbAppIco0.Image = bmPNGico0;
+                        pbAppIco0.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[0], true, false) == "Internet Explorer")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_browser.png";
-                        Bitmap bmPNGico0 = new Bitmap(bmpIcoPath);
-                        pbAppIco0.Image = bmPNGico0;
+                        pbAppIco0.Image = new Bitmap(bmpIcoPath);
                     }
                     else
                     {
@@ -93,8 +90,7 @@ namespace homecust
                             // Any other non-empty value is used as a complete file path.
                             bmpIcoPath = New.AppIconPath[0];
                         }
-                        Bitmap bmPNGico0 = new Bitmap(bmpIcoPath);
-                        pbAppIco0.Image = bmPNGico0;
+                        pbAppIco0.Image = new Bitmap(bmpIcoPath);
                     }
                     catch
                     {
@@ -118,20 +114,17 @@ namespace homecust
                     if (New.AppIconPath[1] != string.Empty)
                     {
                         bmpIcoPath = New.AppIconPath[1];
-                        Bitmap bmPNGico1 = new Bitmap(bmpIcoPath);
-                        pbAppIco1.Image = bmPNGico1;
+                        pbAppIco1.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[1], true, false) == "CommManager")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_comm.png";
-                        Bitmap bmPNGico1 = new Bitmap(bmpIcoPath);
-                        pbAppIco1.Image = bmPNGico1;
+                        pbAppIco1.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[1], true, false) == "Internet Explorer")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_browser.png";
-                        Bitmap bmPNGico1 = new Bitmap(bmpIcoPath);
-                        pbAppIco1.Image = bmPNGico1;
+                        pbAppIco1.Image = new Bitmap(bmpIcoPath);
                     }
                     else
                     {
@@ -156,8 +149,7 @@ namespace homecust
                         {
                             bmpIcoPath = New.AppIconPath[1];
                         }
-                        Bitmap bmPNGico1 = new Bitmap(bmpIcoPath);
-                        pbAppIco1.Image = bmPNGico1;
+                        pbAppIco1.Image = new Bitmap(bmpIcoPath);
                     }
                     catch
                     {
@@ -179,20 +171,17 @@ namespace homecust
                     if (New.AppIconPath[2] != string.Empty)
                     {
                         bmpIcoPath = New.AppIconPath[2];
-                        Bitmap bmPNGico2 = new Bitmap(bmpIcoPath);
-                        pbAppIco2.Image = bmPNGico2;
+                        pbAppIco2.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[2], true, false) == "CommManager")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_comm.png";
-                        Bitmap bmPNGico2 = new Bitmap(bmpIcoPath);
-                        pbAppIco2.Image = bmPNGico2;
+                        pbAppIco2.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[2], true, false) == "Internet Explorer")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_browser.png";
-                        Bitmap bmPNGico2 = new Bitmap(bmpIcoPath);
-                        pbAppIco2.Image = bmPNGico2;
+                        pbAppIco2.Image = new Bitmap(bmpIcoPath);
                     }
                     else
                     {
@@ -217,8 +206,7 @@ namespace homecust
                         {
                             bmpIcoPath = New.AppIconPath[2];
                         }
-                        Bitmap bmPNGico2 = new Bitmap(bmpIcoPath);
-                        pbAppIco2.Image = bmPNGico2;
+                        pbAppIco2.Image = new Bitmap(bmpIcoPath);
                     }
                     catch
                     {
@@ -240,20 +228,17 @@ namespace homecust
                     if (New.AppIconPath[3] != string.Empty)
                     {
                         bmpIcoPath = New.AppIconPath[3];
-                        Bitmap bmPNGico3 = new Bitmap(bmpIcoPath);
-                        pbAppIco3.Image = bmPNGico3;
+                        pbAppIco3.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[3], true, false) == "CommManager")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_comm.png";
-                        Bitmap bmPNGico3 = new Bitmap(bmpIcoPath);
-                        pbAppIco3.Image = bmPNGico3;
+                        pbAppIco3.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[3], true, false) == "Internet Explorer")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_browser.png";
-                        Bitmap bmPNGico3 = new Bitmap(bmpIcoPath);
-                        pbAppIco3.Image = bmPNGico3;
+                        pbAppIco3.Image = new Bitmap(bmpIcoPath);
                     }
                     else
                     {
@@ -278,8 +263,7 @@ namespace homecust
                         {
                             bmpIcoPath = New.AppIconPath[3];
                         }
-                        Bitmap bmPNGico3 = new Bitmap(bmpIcoPath);
-                        pbAppIco3.Image = bmPNGico3;
+                        pbAppIco3.Image = new Bitmap(bmpIcoPath);
                     }
                     catch
                     {
@@ -301,20 +285,17 @@ namespace homecust
                     if (New.AppIconPath[4] != string.Empty)
                     {
                         bmpIcoPath = New.AppIconPath[4];
-                        Bitmap bmPNGico4 = new Bitmap(bmpIcoPath);
-                        pbAppIco4.Image = bmPNGico4;
+                        pbAppIco4.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[4], true, false) == "CommManager")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_comm.png";
-                        Bitmap bmPNGico4 = new Bitmap(bmpIcoPath);
-                        pbAppIco4.Image = bmPNGico4;
+                        pbAppIco4.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[4], true, false) == "Internet Explorer")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_browser.png";
-                        Bitmap bmPNGico4 = new Bitmap(bmpIcoPath);
-                        pbAppIco4.Image = bmPNGico4;
+                        pbAppIco4.Image = new Bitmap(bmpIcoPath);
                     }
                     else
                     {
@@ -339,8 +320,7 @@ namespace homecust
                         {
                             bmpIcoPath = New.AppIconPath[4];
                         }
-                        Bitmap bmPNGico4 = new Bitmap(bmpIcoPath);
-                        pbAppIco4.Image = bmPNGico4;
+                        pbAppIco4.Image = new Bitmap(bmpIcoPath);
                     }
                     catch
                     {
@@ -362,20 +342,17 @@ namespace homecust
                     if (New.AppIconPath[5] != string.Empty)
                     {
                         bmpIcoPath = New.AppIconPath[5];
-                        Bitmap bmPNGico5 = new Bitmap(bmpIcoPath);
-                        pbAppIco5.Image = bmPNGico5;
+                        pbAppIco5.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[5], true, false) == "CommManager")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_comm.png";
-                        Bitmap bmPNGico5 = new Bitmap(bmpIcoPath);
-                        pbAppIco5.Image = bmPNGico5;
+                        pbAppIco5.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[5], true, false) == "Internet Explorer")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_browser.png";
-                        Bitmap bmPNGico5 = new Bitmap(bmpIcoPath);
-                        pbAppIco5.Image = bmPNGico5;
+                        pbAppIco5.Image = new Bitmap(bmpIcoPath);
                     }
                     else
                     {
@@ -400,8 +377,7 @@ namespace homecust
                         {
                             bmpIcoPath = New.AppIconPath[5];
                         }
-                        Bitmap bmPNGico5 = new Bitmap(bmpIcoPath);
-                        pbAppIco5.Image = bmPNGico5;
+                        pbAppIco5.Image = new Bitmap(bmpIcoPath);
                     }
                     catch
                     {
@@ -423,20 +399,17 @@ namespace homecust
                     if (New.AppIconPath[6] != string.Empty)
                     {
                         bmpIcoPath = New.AppIconPath[6];
-                        Bitmap bmPNGico6 = new Bitmap(bmpIcoPath);
-                        pbAppIco6.Image = bmPNGico6;
+                        pbAppIco6.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[6], true, false) == "CommManager")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_comm.png";
-                        Bitmap bmPNGico6 = new Bitmap(bmpIcoPath);
-                        pbAppIco6.Image = bmPNGico6;
+                        pbAppIco6.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[6], true, false) == "Internet Explorer")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_browser.png";
-                        Bitmap bmPNGico6 = new Bitmap(bmpIcoPath);
-                        pbAppIco6.Image = bmPNGico6;
+                        pbAppIco6.Image = new Bitmap(bmpIcoPath);
                     }
                     else
                     {
@@ -461,8 +434,7 @@ namespace homecust
                         {
                             bmpIcoPath = New.AppIconPath[6];
                         }
-                        Bitmap bmPNGico6 = new Bitmap(bmpIcoPath);
-                        pbAppIco6.Image = bmPNGico6;
+                        pbAppIco6.Image = new Bitmap(bmpIcoPath);
                     }
                     catch
                     {
@@ -484,20 +456,17 @@ namespace homecust
                     if (New.AppIconPath[7] != string.Empty)
                     {
                         bmpIcoPath = New.AppIconPath[7];
-                        Bitmap bmPNGico7 = new Bitmap(bmpIcoPath);
-                        pbAppIco7.Image = bmPNGico7;
+                        pbAppIco7.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[7], true, false) == "CommManager")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_comm.png";
-                        Bitmap bmPNGico7 = new Bitmap(bmpIcoPath);
-                        pbAppIco7.Image = bmPNGico7;
+                        pbAppIco7.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[7], true, false) == "Internet Explorer")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_browser.png";
-                        Bitmap bmPNGico7 = new Bitmap(bmpIcoPath);
-                        pbAppIco7.Image = bmPNGico7;
+                        pbAppIco7.Image = new Bitmap(bmpIcoPath);
                     }
                     else
                     {
@@ -522,8 +491,7 @@ namespace homecust
                         {
                             bmpIcoPath = New.AppIconPath[7];
                         }
-                        Bitmap bmPNGico7 = new Bitmap(bmpIcoPath);
-                        pbAppIco7.Image = bmPNGico7;
+                        pbAppIco7.Image = new Bitmap(bmpIcoPath);
                     }
                     catch
                     {
@@ -545,20 +513,17 @@ namespace homecust
                     if (New.AppIconPath[8] != string.Empty)
                     {
                         bmpIcoPath = New.AppIconPath[8];
-                        Bitmap bmPNGico8 = new Bitmap(bmpIcoPath);
-                        pbAppIco8.Image = bmPNGico8;
+                        pbAppIco8.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[8], true, false) == "CommManager")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_comm.png";
-                        Bitmap bmPNGico8 = new Bitmap(bmpIcoPath);
-                        pbAppIco8.Image = bmPNGico8;
+                        pbAppIco8.Image = new Bitmap(bmpIcoPath);
                     }
                     else if (FileName(New.AppPath[8], true, false) == "Internet Explorer")
                     {
                         bmpIcoPath = icoPath + "\\" + New.ThmICO + "\\" + "HH_LAUNCHER_32x32_browser.png";
-                        Bitmap bmPNGico8 = new Bitmap(bmpIcoPath);
-                        pbAppIco8.Image = bmPNGico8;
+                        pbAppIco8.Image = new Bitmap(bmpIcoPath);
                     }
                     else
                     {
@@ -583,8 +548,7 @@ namespace homecust
                         {
                             bmpIcoPath = New.AppIconPath[8];
                         }
-                        Bitmap bmPNGico8 = new Bitmap(bmpIcoPath);
-                        pbAppIco8.Image = bmPNGico8;
+                        pbAppIco8.Image = new Bitmap(bmpIcoPath);
                     }
                     catch
                     {
@@ -700,8 +664,7 @@ namespace homecust
         {
             string[] s0 = AprPath.Split('\\', '/');
             int t0 = s0.GetLength(0) - 1;
-            string fname = s0[t0];
-            return fname;
+            return s0[t0];
         }
 
         public void ReadLang()
@@ -932,7 +895,6 @@ namespace homecust
             // Reading the countries.
             XmlTextReader readerC = new XmlTextReader(tmpPath + "\\countries.xml");
             readerC.XmlResolver = null;
-            int iCs = 0;
             while (readerC.Read())
             {
                 int ic;
@@ -941,12 +903,11 @@ namespace homecust
                 {
                     case XmlNodeType.Element:
                         // Country elements must carry exactly three attributes, but only name and
-                        // code are kept. The counter is not used after the loop.
+                        // code are kept.
                         if (ic == 3)
                         {
                             cntryName.Add(readerC.GetAttribute("name"));
                             cntryCode.Add(readerC.GetAttribute("code"));
-                            iCs++;
                         }
                         break;
                     default:
@@ -966,7 +927,6 @@ namespace homecust
             // Reading the cities.
             XmlTextReader readerC = new XmlTextReader(tmpPath + "\\icities.xml");
             readerC.XmlResolver = null;
-            int iCs = 0;
             while (readerC.Read())
             {
                 int ic;
@@ -978,7 +938,6 @@ namespace homecust
                         {
                             icityCode.Add(readerC.GetAttribute("code"));
                             icityName.Add(readerC.GetAttribute("display"));
-                            iCs++;
                         }
                         break;
                     default:

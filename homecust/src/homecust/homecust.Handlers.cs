@@ -320,7 +320,6 @@ namespace homecust
 			if(wthManEntry)
 			{
 				string Cty = tbCityName.Text;
-				int Sel = cbWthCity.SelectedIndex;
 				if(Cty != String.Empty &&
 				   tbCityCode.Text != String.Empty &&
 				   tbCityLand.Text != String.Empty)
@@ -362,7 +361,6 @@ namespace homecust
 					int l = 0;
 					foreach (object cty in cstCity)
 					{
-						string ctyString = (string) cty;
 						cstNames[l][0] = cstCity[l].ToString();
 						cstNames[l][1] = cstLoca[l].ToString();
 						cstNames[l][2] = cstLand[l].ToString();
@@ -415,7 +413,6 @@ namespace homecust
 					int l = 0;
 					foreach (object cty in cstCity)
 					{
-						string ctyString = (string) cty;
 						cstNames[l][0] = cstCity[l].ToString();
 						cstNames[l][1] = cstLoca[l].ToString();
 						cstNames[l][2] = cstLand[l].ToString();
@@ -470,7 +467,6 @@ namespace homecust
 				int l = 0;
 				foreach (object cty in cstCity)
 				{
-					string ctyString = (string) cty;
 					cstNames[l][0] = cstCity[l].ToString();
 					cstNames[l][1] = cstLoca[l].ToString();
 					cstNames[l][2] = cstLand[l].ToString();
@@ -500,11 +496,11 @@ namespace homecust
 		//
 		private void cbLang_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			int len = cbLang.SelectedIndex;
+			int i = cbLang.SelectedIndex;
 			// Each langNames row holds the code used for New.LangCodeHP in column 0 and the code
 			// used for New.LangCode in column 1. A SelectedIndex of -1 would throw here.
-			New.LangCode = langNames[len][1];
-			New.LangCodeHP = langNames[len][0];
+			New.LangCode = langNames[i][1];
+			New.LangCodeHP = langNames[i][0];
 		}
 
 		//
@@ -566,7 +562,6 @@ namespace homecust
 				int n = 0;
 				foreach (object thm in xmlThm)
 				{
-					string thmString = (string) thm;
 					thmNames[n][0] = xmlThm[n].ToString();
 					thmNames[n][1] = xmlBG[n].ToString();
 					thmNames[n][2] = xmlCLK[n].ToString();
@@ -629,7 +624,6 @@ namespace homecust
 			int n = 0;
 			foreach (object thm in xmlThm)
 			{
-				string thmString = (string) thm;
 				thmNames[n][0] = xmlThm[n].ToString();
 				thmNames[n][1] = xmlBG[n].ToString();
 				thmNames[n][2] = xmlCLK[n].ToString();

@@ -293,7 +293,7 @@ namespace homecust
                     if (numTabs>0){
                         for (int i = 0; i < numTabs; i++) {
                             int tmpint;
-                            tmpint = int.Parse(tabsHTC.IndexOf(tabsB[i].ToString()).ToString());
+                            tmpint = tabsHTC.IndexOf(tabsB[i].ToString());
                             tmpint += 1;
                             if (i == 0) {
                                 New.TabSet = tmpint.ToString();
@@ -365,7 +365,7 @@ namespace homecust
                         // escaping.
                         int entCol = lbAprThm.Items.Count;
                         for (int i=0; i<entCol; i++){
-                            xmlThmOut.Write("  <theme name=\""+(string)thmNames[i][0]+"\" bg=\""+(string)thmNames[i][1]+"\" clk=\""+(string)thmNames[i][2]+"\" ico=\""+(string)thmNames[i][3]+"\" wth=\""+(string)thmNames[i][4]+"\"/>\n");
+                            xmlThmOut.Write("  <theme name=\""+thmNames[i][0]+"\" bg=\""+thmNames[i][1]+"\" clk=\""+thmNames[i][2]+"\" ico=\""+thmNames[i][3]+"\" wth=\""+thmNames[i][4]+"\"/>\n");
                         }
                         xmlThmOut.Write("</themelist>");
                         xmlThmOut.Close();
@@ -386,7 +386,7 @@ namespace homecust
                         // combo box currently shows.
                         int entCol = cstCity.Count;
                         for (int i = 0; i<entCol; i++) {
-                            xmlCstOut.Write("  <city name=\""+(string)cstNames[i][0]+"\" loca=\""+(string)cstNames[i][1]+"\" land=\""+(string)cstNames[i][2]+"\"/>\n");
+                            xmlCstOut.Write("  <city name=\""+cstNames[i][0]+"\" loca=\""+cstNames[i][1]+"\" land=\""+cstNames[i][2]+"\"/>\n");
                         }
                         xmlCstOut.Write("</locations>");
                         xmlCstOut.Close();
@@ -435,7 +435,7 @@ namespace homecust
                         }
 
                         string[] subDirs;
-                        string file, filename;
+                        string filename;
                         try {
                             // reapplyThm forces the copy even when the selection is unchanged.
                             // Every file in the chosen set's folder overwrites the file of the
@@ -444,8 +444,7 @@ namespace homecust
                             if (New.ThmBG != Old.ThmBG || reapplyThm) {
                                 subDirs = Directory.GetFiles(bgPath+"\\"+New.ThmBG);
                                 foreach (string myFile in subDirs) {
-                                    file = myFile;
-                                    filename = FileName(file, false, false);
+                                    filename = FileName(myFile, false, false);
                                     File.Copy((bgPath+"\\"+New.ThmBG+"\\"+filename), (homePath+"\\"+filename), true);
                                 }
                             }
@@ -457,8 +456,7 @@ namespace homecust
                             if (New.ThmCLK != Old.ThmCLK || reapplyThm) {
                                 subDirs = Directory.GetFiles(clkPath+"\\"+New.ThmCLK);
                                 foreach (string myFile in subDirs) {
-                                    file = myFile;
-                                    filename = FileName(file, false, false);
+                                    filename = FileName(myFile, false, false);
                                     File.Copy((clkPath+"\\"+New.ThmCLK+"\\"+filename), (homePath+"\\"+filename), true);
                                 }
                             }
@@ -470,8 +468,7 @@ namespace homecust
                             if (New.ThmICO != Old.ThmICO || reapplyThm) {
                                 subDirs = Directory.GetFiles(icoPath+"\\"+New.ThmICO);
                                 foreach (string myFile in subDirs) {
-                                    file = myFile;
-                                    filename = FileName(file, false, false);
+                                    filename = FileName(myFile, false, false);
                                     File.Copy((icoPath+"\\"+New.ThmICO+"\\"+filename), (homePath+"\\"+filename), true);
                                 }
                             }
@@ -483,8 +480,7 @@ namespace homecust
                             if (New.ThmWTH != Old.ThmWTH || reapplyThm) {
                                 subDirs = Directory.GetFiles(wthPath+"\\"+New.ThmWTH);
                                 foreach (string myFile in subDirs) {
-                                    file = myFile;
-                                    filename = FileName(file, false, false);
+                                    filename = FileName(myFile, false, false);
                                     File.Copy((wthPath+"\\"+New.ThmWTH+"\\"+filename), (homePath+"\\"+filename), true);
                                 }
                             }
@@ -499,73 +495,73 @@ namespace homecust
 
                        //move application icons
                         if (cbApp0.SelectedIndex >= 0) {
-                            if (cbApp0.SelectedIndex<6 && New.AppIconPath[0]!=(string)lnchHTC[cbApp0.SelectedIndex, 2] && New.AppIconPath[0] != Old.AppIconPath[0]){
+                            if (cbApp0.SelectedIndex<6 && New.AppIconPath[0]!=lnchHTC[cbApp0.SelectedIndex, 2] && New.AppIconPath[0] != Old.AppIconPath[0]){
                                 try {
-                                    File.Copy((New.AppIconPath[0]), (homePath+"\\"+(string)lnchHTC[cbApp0.SelectedIndex, 2]), true);
+                                    File.Copy((New.AppIconPath[0]), (homePath+"\\"+lnchHTC[cbApp0.SelectedIndex, 2]), true);
                                 } catch {
                                 }
                             }
                         }
                         if (cbApp1.SelectedIndex >= 0) {
-                            if (cbApp1.SelectedIndex<6 && New.AppIconPath[1]!=(string)lnchHTC[cbApp1.SelectedIndex, 2] && New.AppIconPath[1] != Old.AppIconPath[1]){
+                            if (cbApp1.SelectedIndex<6 && New.AppIconPath[1]!=lnchHTC[cbApp1.SelectedIndex, 2] && New.AppIconPath[1] != Old.AppIconPath[1]){
                                 try {
-                                    File.Copy((New.AppIconPath[1]), (homePath+"\\"+(string)lnchHTC[cbApp1.SelectedIndex, 2]), true);
+                                    File.Copy((New.AppIconPath[1]), (homePath+"\\"+lnchHTC[cbApp1.SelectedIndex, 2]), true);
                                 } catch {
                                 }
                             }
                         }
                         if (cbApp2.SelectedIndex >= 0) {
-                            if (cbApp2.SelectedIndex < 6 && New.AppIconPath[2]!=(string)lnchHTC[cbApp2.SelectedIndex, 2] && New.AppIconPath[2] != Old.AppIconPath[2]){
+                            if (cbApp2.SelectedIndex < 6 && New.AppIconPath[2]!=lnchHTC[cbApp2.SelectedIndex, 2] && New.AppIconPath[2] != Old.AppIconPath[2]){
                                 try {
-                                    File.Copy((New.AppIconPath[2]), (homePath+"\\"+(string)lnchHTC[cbApp2.SelectedIndex, 2]), true);
+                                    File.Copy((New.AppIconPath[2]), (homePath+"\\"+lnchHTC[cbApp2.SelectedIndex, 2]), true);
                                 } catch {
                                 }
                             }
                         }
                         if (cbApp3.SelectedIndex >= 0) {
-                            if (cbApp3.SelectedIndex < 6 && New.AppIconPath[3]!=(string)lnchHTC[cbApp3.SelectedIndex, 2] && New.AppIconPath[3] != Old.AppIconPath[3]){
+                            if (cbApp3.SelectedIndex < 6 && New.AppIconPath[3]!=lnchHTC[cbApp3.SelectedIndex, 2] && New.AppIconPath[3] != Old.AppIconPath[3]){
                                 try {
-                                    File.Copy((New.AppIconPath[3]), (homePath+"\\"+(string)lnchHTC[cbApp3.SelectedIndex, 2]), true);
+                                    File.Copy((New.AppIconPath[3]), (homePath+"\\"+lnchHTC[cbApp3.SelectedIndex, 2]), true);
                                 } catch {
                                 }
                             }
                         }
                         if (cbApp4.SelectedIndex >= 0) {
-                            if (cbApp4.SelectedIndex < 6 && New.AppIconPath[4]!=(string)lnchHTC[cbApp4.SelectedIndex, 2] && New.AppIconPath[4] != Old.AppIconPath[4]){
+                            if (cbApp4.SelectedIndex < 6 && New.AppIconPath[4]!=lnchHTC[cbApp4.SelectedIndex, 2] && New.AppIconPath[4] != Old.AppIconPath[4]){
                                 try {
-                                    File.Copy((New.AppIconPath[4]), (homePath+"\\"+(string)lnchHTC[cbApp4.SelectedIndex, 2]), true);
+                                    File.Copy((New.AppIconPath[4]), (homePath+"\\"+lnchHTC[cbApp4.SelectedIndex, 2]), true);
                                 } catch {
                                 }
                             }
                         }
                         if (cbApp5.SelectedIndex >= 0) {
-                            if (cbApp5.SelectedIndex < 6 && New.AppIconPath[5]!=(string)lnchHTC[cbApp5.SelectedIndex, 2] && New.AppIconPath[5] != Old.AppIconPath[5]){
+                            if (cbApp5.SelectedIndex < 6 && New.AppIconPath[5]!=lnchHTC[cbApp5.SelectedIndex, 2] && New.AppIconPath[5] != Old.AppIconPath[5]){
                                 try {
-                                    File.Copy((New.AppIconPath[5]), (homePath+"\\"+(string)lnchHTC[cbApp5.SelectedIndex, 2]), true);
+                                    File.Copy((New.AppIconPath[5]), (homePath+"\\"+lnchHTC[cbApp5.SelectedIndex, 2]), true);
                                 } catch {
                                 }
                             }
                         }
                         if (cbApp6.SelectedIndex >= 0) {
-                            if (cbApp6.SelectedIndex < 6 && New.AppIconPath[6]!=(string)lnchHTC[cbApp6.SelectedIndex, 2] && New.AppIconPath[6] != Old.AppIconPath[6]){
+                            if (cbApp6.SelectedIndex < 6 && New.AppIconPath[6]!=lnchHTC[cbApp6.SelectedIndex, 2] && New.AppIconPath[6] != Old.AppIconPath[6]){
                                 try {
-                                    File.Copy((New.AppIconPath[6]), (homePath+"\\"+(string)lnchHTC[cbApp6.SelectedIndex, 2]), true);
+                                    File.Copy((New.AppIconPath[6]), (homePath+"\\"+lnchHTC[cbApp6.SelectedIndex, 2]), true);
                                 } catch {
                                 }
                             }
                         }
                         if (cbApp7.SelectedIndex >= 0) {
-                            if (cbApp7.SelectedIndex < 6 && New.AppIconPath[7]!=(string)lnchHTC[cbApp7.SelectedIndex, 2] && New.AppIconPath[7] != Old.AppIconPath[7]){
+                            if (cbApp7.SelectedIndex < 6 && New.AppIconPath[7]!=lnchHTC[cbApp7.SelectedIndex, 2] && New.AppIconPath[7] != Old.AppIconPath[7]){
                                 try {
-                                    File.Copy((New.AppIconPath[7]), (homePath+"\\"+(string)lnchHTC[cbApp7.SelectedIndex, 2]), true);
+                                    File.Copy((New.AppIconPath[7]), (homePath+"\\"+lnchHTC[cbApp7.SelectedIndex, 2]), true);
                                 } catch {
                                 }
                             }
                         }
                         if (cbApp8.SelectedIndex >= 0) {
-                            if (cbApp8.SelectedIndex < 6 && New.AppIconPath[8]!=(string)lnchHTC[cbApp8.SelectedIndex, 2] && New.AppIconPath[8] != Old.AppIconPath[8]){
+                            if (cbApp8.SelectedIndex < 6 && New.AppIconPath[8]!=lnchHTC[cbApp8.SelectedIndex, 2] && New.AppIconPath[8] != Old.AppIconPath[8]){
                                 try {
-                                    File.Copy((New.AppIconPath[8]), (homePath+"\\"+(string)lnchHTC[cbApp8.SelectedIndex, 2]), true);
+                                    File.Copy((New.AppIconPath[8]), (homePath+"\\"+lnchHTC[cbApp8.SelectedIndex, 2]), true);
                                 } catch {
                                 }
                             }
@@ -641,10 +637,8 @@ namespace homecust
 
         private void btnPrvCnt_Click(object sender, System.EventArgs e)
 		{
-			string prvHost;
-            prvHost = dlHost + "preview/index.html";
 			wbPrvWnd.Visible = true;
-            wbPrvWnd.Url = new Uri(prvHost);
+            wbPrvWnd.Url = new Uri(dlHost + "preview/index.html");
 			btnPrvCnt.Visible = false;
 			lblInetWarn.Visible = false;
 		}
@@ -692,8 +686,7 @@ namespace homecust
 			ofd.FilterIndex = 2;
 			if (ofd.ShowDialog() == DialogResult.OK) {
                 New.AppPath[0] = ofd.FileName;
-				string tmpstr = FileName(ofd.FileName, true, false);
-				cbApp0.Text = tmpstr;				
+				cbApp0.Text = FileName(ofd.FileName, true, false);
 			} 
 		}
 
@@ -718,7 +711,6 @@ namespace homecust
                     pnlNetCity.Enabled = false;
                     int i = 0;
                     foreach (object item in xmlCity) {
-                        string cityName = (string)item;
                         cbWthCity.Items.Add(wthNames[i][0]);
                         i++;
                     }
@@ -736,7 +728,6 @@ namespace homecust
                     pnlNetCity.Enabled = true;
                     int i = 0;
                     foreach (object item in cstCity) {
-                        string cityName = (string)item;
                         cbWthCity.Items.Add(cstNames[i][0]);
                         i++;
                     }
