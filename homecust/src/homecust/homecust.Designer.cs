@@ -1584,7 +1584,7 @@ namespace homecust {
             // 
             this.label17.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
             this.label17.ForeColor = System.Drawing.Color.ForestGreen;
-            this.label17.Location = new System.Drawing.Point(WM_WININICHANGE, 68);
+            this.label17.Location = new System.Drawing.Point(26, 68);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(193, 20);
             this.label17.Text = "www.ralvotec.com";
@@ -1594,7 +1594,7 @@ namespace homecust {
             // 
             this.label10.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
             this.label10.ForeColor = System.Drawing.Color.Red;
-            this.label10.Location = new System.Drawing.Point(WM_WININICHANGE, 48);
+            this.label10.Location = new System.Drawing.Point(26, 48);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(193, 20);
             this.label10.Text = "by telladex";
@@ -1612,7 +1612,7 @@ namespace homecust {
             // 
             this.label9.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
             this.label9.ForeColor = System.Drawing.Color.RoyalBlue;
-            this.label9.Location = new System.Drawing.Point(WM_WININICHANGE, 29);
+            this.label9.Location = new System.Drawing.Point(26, 29);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(193, 21);
             this.label9.Text = "Version: 1.0b5";
@@ -1621,7 +1621,7 @@ namespace homecust {
             // label8
             // 
             this.label8.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
-            this.label8.Location = new System.Drawing.Point(WM_WININICHANGE, 5);
+            this.label8.Location = new System.Drawing.Point(26, 5);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(193, 20);
             this.label8.Text = "HTC Home Customizer";

@@ -405,9 +405,9 @@ namespace homecust
                         // key.
                         rk = Registry.LocalMachine.OpenSubKey(skHTCToday, true); 
                         rk.SetValue("Enabled",0);
-                        // Message 26 is WM_SETTINGCHANGE, sent to every top-level window; the 242
-                        // parameter is passed as it stands.
-                        SendMessage((IntPtr)HWND_BROADCAST,26,242,0);
+                        // WM_WININICHANGE goes to every top-level window; the 242 parameter is
+                        // passed as it stands.
+                        SendMessage((IntPtr)HWND_BROADCAST,WM_WININICHANGE,242,0);
 
                         //move language files
                         if (New.LangCode != Old.LangCode) {
@@ -585,7 +585,7 @@ namespace homecust
                         rk = Registry.LocalMachine.OpenSubKey(skHTCToday, true);
                         rk.SetValue("Enabled",1);
                         rk.Close();
-                        SendMessage((IntPtr)HWND_BROADCAST,26,242,0);
+                        SendMessage((IntPtr)HWND_BROADCAST,WM_WININICHANGE,242,0);
 
                     } else {
 
