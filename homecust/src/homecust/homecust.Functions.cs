@@ -783,7 +783,7 @@ namespace homecust
                 lbAprThm.SelectedIndex = -1;
             }
         }// End ReadThm
-        public void ReadWth1()
+        public void ReadDftWth()
         {
             // New lists are created on each call, so results from Default.xml never mix with
             // earlier reads.
@@ -834,8 +834,8 @@ namespace homecust
             // Set only after a full parse. If the file is missing or malformed, the reader throws
             // first and the flag stays unchanged.
             dftWthRead = true;
-        }// End ReadWth1
-        public void ReadWth2()
+        }// End ReadDftWth
+        public void ReadCstWth()
         {
             // Reads Custom.xml into its own lists and cstNames, separate from the default city
             // set, with the same three-attribute rule.
@@ -844,21 +844,21 @@ namespace homecust
             cstLand = new System.Collections.ArrayList();
 
             int w = 0;
-            XmlTextReader readerW1 = new XmlTextReader(wdbPath + "\\Custom.xml");
-            readerW1.XmlResolver = null;
-            while (readerW1.Read())
+            XmlTextReader readerW2 = new XmlTextReader(wdbPath + "\\Custom.xml");
+            readerW2.XmlResolver = null;
+            while (readerW2.Read())
             {
-                int iw1;
-                iw1 = readerW1.AttributeCount;
-                switch (readerW1.NodeType)
+                int iw2;
+                iw2 = readerW2.AttributeCount;
+                switch (readerW2.NodeType)
                 {
                     case XmlNodeType.Element:
 
-                        if (iw1 == 3)
+                        if (iw2 == 3)
                         {
-                            cstCity.Add(readerW1.GetAttribute("name"));
-                            cstLoca.Add(readerW1.GetAttribute("loca"));
-                            cstLand.Add(readerW1.GetAttribute("land"));
+                            cstCity.Add(readerW2.GetAttribute("name"));
+                            cstLoca.Add(readerW2.GetAttribute("loca"));
+                            cstLand.Add(readerW2.GetAttribute("land"));
                             w++;
                         }
                         break;
@@ -880,10 +880,10 @@ namespace homecust
                 cstNames[w0][2] = cstLand[w0].ToString();
                 w0++;
             }
-            readerW1.Close();
+            readerW2.Close();
             // Set only when Custom.xml was read through to the end.
             cstWthRead = true;
-        }// End ReadWth2
+        }// End ReadCstWth
         /// <summary>
         /// The lists are cleared so the code and name entries stay paired by index across repeated
         /// calls.

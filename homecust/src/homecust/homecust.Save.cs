@@ -698,7 +698,7 @@ namespace homecust
                     // Each database is read from disk once, the first time it is selected, and
                     // cached after that. The city list is rebuilt from the cached names. The
                     // Default list is read-only, so its editing controls are turned off.
-                    if(!dftWthRead) ReadWth1();
+                    if(!dftWthRead) ReadDftWth();
                     New.WthDBSel = "Default";
                     btnNewCity.Enabled = false;
                     btnNetCity.Enabled = false;
@@ -715,7 +715,7 @@ namespace homecust
                         i++;
                     }
                 } else {
-                    if(!cstWthRead) ReadWth2();
+                    if(!cstWthRead) ReadCstWth();
                     New.WthDBSel = "Custom";
                     btnNewCity.Enabled = true;
                     btnNetCity.Enabled = true;
