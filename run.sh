@@ -19,7 +19,6 @@ build() {
     dotnet build homecust.sln -nologo -v q -clp:ErrorsOnly
     mkdir -p "$LIBS"
     cc -Wall -shared -fPIC -o "$LIBS/libcoredll.so" stubs/coredll/coredll.c
-    ln -sf libcoredll.so "$LIBS/libCoredll.so"
 }
 
 device_env() {

@@ -1,9 +1,9 @@
 /*
- * Stand-in for the device's coredll.dll (Windows CE), built as libcoredll.so and reached by
- * homecust.exe under both spellings it imports, coredll.dll and Coredll.dll. There is no device
- * here: each call is logged to stderr, or appended to the file COREDLL_LOG names, and nothing
- * else happens. KernelIoControl logs the reset that it was asked for and returns; ExtractIconEx
- * extracts no icon.
+ * Stand-in for the device's coredll.dll (Windows CE), built as libcoredll.so, where Mono looks
+ * for the coredll.dll that homecust.exe imports. There is no device here: each call is logged
+ * to stderr, or appended to the file COREDLL_LOG names, and nothing else happens.
+ * KernelIoControl logs the reset that it was asked for and returns; ExtractIconEx extracts no
+ * icon.
  */
 #include <stdio.h>
 #include <stdlib.h>

@@ -2631,6 +2631,6 @@ public partial class homecust : Form
     /// it alive and correctly sized for the whole call; lpBytesReturned is written back through the
     /// ref.
     /// </summary>
-    [DllImport("Coredll.dll")]
+    [DllImport("coredll.dll")]
     private static extern int KernelIoControl(int dwIoControlCode, IntPtr lpInBuf, int nInBufSize, IntPtr lpOutBuf, int nOutBufSize, ref int lpBytesReturned);
 }
