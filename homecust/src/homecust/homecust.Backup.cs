@@ -21,7 +21,7 @@ namespace homecust
                     
                     // Gates everything below. Declining the overwrite prompt leaves the existing
                     // backup exactly as it was and writes nothing.
-                    bool y = true;                    
+                    bool doBkup = true;                    
                     if (Directory.Exists(New.BkupPath) == true)
                     {
                         DialogResult overw;
@@ -34,10 +34,10 @@ namespace homecust
                         }
                         else
                         {
-                            y = false;
+                            doBkup = false;
                         }
                     }
-                    if (y == true)
+                    if (doBkup == true)
                     {
                         Directory.CreateDirectory(New.BkupPath);
                         // settings.xml is built by hand, one option per line. The restore does not
@@ -144,9 +144,9 @@ namespace homecust
     				
                     if (Directory.Exists(New.BkupPath) == true)
                     {
-                        DialogResult overw;
-                        overw = MessageBox.Show("Are you sure you want to restore your backup?", "Restore Backup?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                        if (overw == DialogResult.Yes)
+                        DialogResult dlgRst;
+                        dlgRst = MessageBox.Show("Are you sure you want to restore your backup?", "Restore Backup?", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                        if (dlgRst == DialogResult.Yes)
                         {
                             try
                             {
@@ -652,13 +652,13 @@ namespace homecust
                                                 tbCityCode.Enabled = false;
                                                 tbCityLand.Enabled = false;
 
-                                                int xCompile = 0;
+                                                int iCity = 0;
                                                 // The default list is filled from wthNames, one row
                                                 // per entry in xmlCity.
                                                 foreach (string xNames in xmlCity)
                                                 {
-                                                    cbWthCity.Items.Add(wthNames[xCompile][0]);
-                                                    xCompile++;
+                                                    cbWthCity.Items.Add(wthNames[iCity][0]);
+                                                    iCity++;
                                                 }
                                             	}
                                             	else
@@ -672,11 +672,11 @@ namespace homecust
                                                   tbCityCode.Enabled = true;
                                                   tbCityLand.Enabled = true;
 
-                                                  int xCompile = 0;
+                                                  int iCity = 0;
                                                   foreach (string xNames in cstCity)
                                                   {
-                                                      cbWthCity.Items.Add(cstNames[xCompile][0]);
-                                                      xCompile++;
+                                                      cbWthCity.Items.Add(cstNames[iCity][0]);
+                                                      iCity++;
                                                   }
                                             	}
                                             }
